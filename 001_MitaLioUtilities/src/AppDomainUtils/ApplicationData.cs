@@ -1,0 +1,843 @@
+using MitaLio.Utilities.FileUtils;
+using MitaLio.Utilities.Properties;
+using MitaLio.Utilities.SerializationUtils;
+using MitaLio.Utilities.WebUtils;
+using Autodesk.Revit.UI;
+
+namespace MitaLio.Utilities.AppDomainUtils;
+
+/// <summary>
+/// Builds per-user settings paths under the roaming and local profile folders. It creates any
+/// missing folders and applies a FileExistsAction when the target file already exists.
+/// </summary>
+public class ApplicationData
+{
+    /// <summary>
+    /// Delete removes the existing file. DeleteOrAddIndex tries to delete it and only falls back to
+    /// an indexed name when the delete throws. AddIndex always picks a new indexed name, so the
+    /// existing file is never touched.
+    /// </summary>
+    public enum FileExistsAction
+    {
+        None = 0,
+        Delete = 1,
+        DeleteOrAddIndex = 2,
+        AddIndex = 3
+    }
+
+    public static string GetFileName(string FileName, bool DeleteIfExist)
+    {
+        return GetFileName(FileName, DeleteIfExist ? FileExistsAction.Delete : FileExistsAction.None);
+    }
+
+    public static string GetFileNameInToolsFolder(string FileName, bool DeleteIfExist)
+    {
+        return GetFileNameInToolsFolder(FileName, DeleteIfExist ? FileExistsAction.Delete : FileExistsAction.None);
+    }
+
+    public static string GetApplicationDataAndToolFolder()
+    {
+        string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+
+        // Each resource name can be overridden for the session through ConfigAppDomain, and the
+        // _HACK key takes precedence over the plain sub-product key.
+        string path2 = Resources.ApplicationData_ProductH77;
+        string path3 = Resources.ApplicationData_SubProductH77;
+
+        string value = ConfigAppDomain.GetValue("ApplicationData_ProductH77", path2);
+        string value2 = ConfigAppDomain.GetValue("ApplicationData_SubProductH77", path3);
+        value2 = ConfigAppDomain.GetValue("ApplicationData_SubProductH77_HACK", value2);
+
+        string text = Path.Combine(value, value2);
+
+        return Path.Combine(path, text);
+    }
+
+    public static string GetFolderInApplicationDataAndToolFolder(string folderName, bool createIfNotExist = true)
+    {
+        string path = GetApplicationDataAndToolFolder();
+
+        path = Path.Combine(path, folderName);
+
+        if (createIfNotExist)
+            if (!InputOutputUtilities.DirectoryExists(path))
+                InputOutputUtilities.CreateDirectory(path);
+
+        return path;
+    }
+
+    /// <summary>
+    /// This overload puts toolName straight under the product folder and skips the sub-product
+    /// folder. Unlike the overload above, it only creates the folder when asked to.
+    /// </summary>
+    public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist = false)
+    {
+        string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+
+        string path2 = Resources.ApplicationData_ProductH77;
+
+        string value = ConfigAppDomain.GetValue("ApplicationData_ProductH77", path2);
+
+        string path3 = toolName;
+
+        string text = Path.Combine(value, path3);
+
+        string text2 = Path.Combine(path, text);
+        if (createIfNotExist)
+            if (!InputOutputUtilities.DirectoryExists(text2))
+                InputOutputUtilities.CreateDirectory(text2);
+        return text2;
+    }
+
+    public static string GetApplicationDataAndToolFolder(string t4rName, string toolWithVersionName)
+    {
+        return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
+            t4rName, toolWithVersionName);
+    }
+
+    public static string GetApplicationData()
+    {
+        string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+
+        string path2 = Resources.ApplicationData_ProductH77;
+
+        string value = ConfigAppDomain.GetValue("ApplicationData_ProductH77", path2);
+
+        return Path.Combine(path, value);
+    }
+
+    public static string GetFileName(string FileName, FileExistsAction fileExistsAction)
+    {
+        // The name is cleaned before it is combined, and the cleaned name is also the base for the
+        // indexed variants built below.
+        FileName = StringUtils.PrepareFileName(FileName);
+        string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+
+        string path2 = Resources.ApplicationData_ProductH77;
+        string path3 = Resources.ApplicationData_SubProductH77;
+
+        string value = ConfigAppDomain.GetValue("ApplicationData_ProductH77", path2);
+        string value2 = ConfigAppDomain.GetValue("ApplicationData_SubProductH77", path3);
+        // For the CLT, OAK and DOCUMENTATION sub-products the folder comes from a separate
+        // static-folder key. The _HACK key still overrides the result.
+        if (ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
+        {
+            value2 = ConfigAppDomain.GetValue("ApplicationData_SubProductH77StaticFolder", path3);
+        }
+
+        value2 = ConfigAppDomain.GetValue("ApplicationData_SubProductH77_HACK", value2);
+
+        string text = Path.Combine(value, value2);
+
+        string path4 = Path.Combine(text, FileName);
+
+        // FileName may contain subfolders. Splitting the combined path again puts those subfolders
+        // into the directory part, so they get created too.
+        string fileName = Path.GetFileName(path4);
+
+        text = Path.GetDirectoryName(path4);
+        string text2 = Path.Combine(path, text);
+
+        if (!Directory.Exists(text2))
+        {
+            // The folder chain is created one segment at a time, starting under the roaming
+            // profile folder.
+            string[] array = text.Split('\\');
+            string text3 = path;
+
+            string[] array2 = array;
+
+            foreach (string text4 in array2)
+            {
+                text3 = Path.Combine(text3, text4);
+                if (!Directory.Exists(text3))
+                {
+                    Directory.CreateDirectory(text3);
+                }
+            }
+        }
+
+        string text5 = text2 + "\\" + fileName;
+        if (File.Exists(text5))
+        {
+            switch (fileExistsAction)
+            {
+                case FileExistsAction.Delete:
+                    InputOutputUtilities.DeleteFile(text5);
+
+                    break;
+                case FileExistsAction.DeleteOrAddIndex:
+                    try
+                    {
+                        File.Delete(text5);
+                    }
+                    catch (Exception)
+                    {
+                        // Indexed names count up from 1, so report.xml becomes report1.xml, then
+                        // report2.xml, until a name is free.
+                        int num = 1;
+                        do
+                        {
+                            string fileName2 = Path.GetFileNameWithoutExtension(FileName) + num +
+                                               Path.GetExtension(FileName);
+                            text5 = Path.Combine(text2, fileName2);
+                            num++;
+                        } while (File.Exists(text5));
+                    }
+
+                    break;
+                case FileExistsAction.AddIndex:
+                {
+                    int num = 1;
+                    do
+                    {
+                        string fileName2 = Path.GetFileNameWithoutExtension(FileName) + num +
+                                           Path.GetExtension(FileName);
+                        text5 = Path.Combine(text2, fileName2);
+                        num++;
+                    } while (File.Exists(text5));
+
+                    break;
+                }
+            }
+        }
+
+        return text5;
+    }
+
+    /// <summary>
+    /// Only FileExistsAction.Delete is honoured here. Any other action returns the existing path
+    /// unchanged.
+    /// </summary>
+    public static string GetFileNameInUserLocal(string Folder, string FileName, FileExistsAction fileExistsAction)
+    {
+        string path = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+
+        string path2 = Path.Combine(path, Folder);
+
+        if (!Directory.Exists(path2))
+        {
+            string[] array = Folder.Split('\\');
+            string text = path;
+
+            for (int i = 0; i <= array.Length - 1; i++)
+            {
+                text = text + "\\" + array[i];
+                if (!Directory.Exists(text))
+                {
+                    Directory.CreateDirectory(text);
+                }
+            }
+        }
+
+        string text2 = Path.Combine(path2, FileName);
+        if (File.Exists(text2))
+        {
+            switch (fileExistsAction)
+            {
+                case FileExistsAction.Delete:
+                    InputOutputUtilities.DeleteFile(text2);
+
+                    break;
+            }
+        }
+
+        return text2;
+    }
+
+    public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
+    {
+        string text = Folder;
+
+        if (!Directory.Exists(text))
+        {
+            // The split uses FileName, not Folder, and the last segment is skipped because it is
+            // the file itself. Subfolders named in FileName are therefore created under Folder,
+            // but only when Folder itself did not exist yet.
+            string[] array = FileName.Split('\\');
+            string text2 = Folder;
+            Directory.CreateDirectory(text2);
+
+            for (int i = 0; i < array.Length - 1; i++)
+            {
+                text2 = text2 + "\\" + array[i];
+                if (!Directory.Exists(text2))
+                {
+                    Directory.CreateDirectory(text2);
+                }
+            }
+        }
+
+        string text3 = text + "\\" + FileName;
+        if (File.Exists(text3))
+        {
+            switch (fileExistsAction)
+            {
+                case FileExistsAction.Delete:
+                    InputOutputUtilities.DeleteFile(text3);
+
+                    break;
+                case FileExistsAction.DeleteOrAddIndex:
+                    try
+                    {
+                        File.Delete(text3);
+                    }
+                    catch (Exception)
+                    {
+                        int num = 1;
+                        do
+                        {
+                            string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
+                                              Path.GetExtension(FileName);
+                            text3 = Path.Combine(text, fileName);
+                            num++;
+                        } while (File.Exists(text3));
+                    }
+
+                    break;
+                case FileExistsAction.AddIndex:
+                {
+                    int num = 1;
+                    do
+                    {
+                        string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
+                                          Path.GetExtension(FileName);
+                        text3 = Path.Combine(text, fileName);
+                        num++;
+                    } while (File.Exists(text3));
+
+                    break;
+                }
+            }
+        }
+
+        return text3;
+    }
+
+    public static string GetToolNameFolderName()
+    {
+        string path = Resources.ApplicationData_ProductH77;
+
+        return ConfigAppDomain.GetValue("ApplicationData_ProductH77", path);
+    }
+
+    /// <summary>
+    /// fileExistsAction has no effect. The method only makes sure that every segment of FolderName
+    /// exists under Folder.
+    /// </summary>
+    public static string GetFolderNameInFolder(string FolderName, string Folder, FileExistsAction fileExistsAction)
+    {
+        string path = Path.Combine(Folder, FolderName);
+
+        if (!Directory.Exists(path))
+        {
+            string[] array = FolderName.Split('\\');
+            string text = Folder;
+
+            for (int i = 0; i <= array.Length - 1; i++)
+            {
+                text = text + "\\" + array[i];
+                if (!Directory.Exists(text))
+                {
+                    Directory.CreateDirectory(text);
+                }
+            }
+        }
+
+        return path;
+    }
+
+    public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
+    {
+        string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+
+        string path2 = Resources.ApplicationData_ProductH77;
+
+        string value = ConfigAppDomain.GetValue("ApplicationData_ProductH77", path2);
+
+        string text = Path.Combine(path, value);
+
+        // The file goes straight into the product folder, with no sub-product folder.
+        string text2 = text + "\\" + FileName;
+
+        if (!Directory.Exists(text))
+        {
+            string[] array = value.Split('\\');
+            string text3 = path;
+
+            for (int i = 0; i <= array.Length - 1; i++)
+            {
+                text3 = text3 + "\\" + array[i];
+                if (!Directory.Exists(text3))
+                {
+                    Directory.CreateDirectory(text3);
+                }
+            }
+        }
+
+        if (File.Exists(text2))
+        {
+            switch (fileExistsAction)
+            {
+                case FileExistsAction.Delete:
+                    InputOutputUtilities.DeleteFile(text2);
+
+                    break;
+                case FileExistsAction.DeleteOrAddIndex:
+                    try
+                    {
+                        File.Delete(text2);
+                    }
+                    catch (Exception)
+                    {
+                        int num = 1;
+                        do
+                        {
+                            string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
+                                              Path.GetExtension(FileName);
+                            text2 = Path.Combine(text, fileName);
+                            num++;
+                        } while (File.Exists(text2));
+                    }
+
+                    break;
+                case FileExistsAction.AddIndex:
+                {
+                    int num = 1;
+                    do
+                    {
+                        string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
+                                          Path.GetExtension(FileName);
+                        text2 = Path.Combine(text, fileName);
+                        num++;
+                    } while (File.Exists(text2));
+
+                    break;
+                }
+            }
+        }
+
+        return text2;
+    }
+
+    public static void SerializeXml(object oSerializationObject, string sFileName)
+    {
+        string fileName = GetFileName(sFileName, true);
+
+        Serializer.SerializeXml(oSerializationObject, fileName);
+    }
+
+    /// <summary>
+    /// This overload takes explicit product and sub-product folders instead of the session
+    /// configuration values. Any existing file is deleted before it is written.
+    /// </summary>
+    public static void SerializeXml(object oSerializationObject, string sFileName, string productFolder,
+        string subProductFolder)
+    {
+        string path = Path.Combine(productFolder, subProductFolder);
+        string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+        string path2 = Path.Combine(folderPath, path);
+        if (!Directory.Exists(path2))
+        {
+            string[] array = path.Split('\\');
+            string text = folderPath;
+            for (int i = 0; i <= array.Length - 1; i++)
+            {
+                text = text + "\\" + array[i];
+                if (!Directory.Exists(text))
+                {
+                    Directory.CreateDirectory(text);
+                }
+            }
+        }
+
+        string fullPath = GetFullPath(path2, sFileName, FileExistsAction.Delete);
+        Serializer.SerializeXml(oSerializationObject, fullPath);
+    }
+
+    public static void DeleteFile(string sFileName)
+    {
+        string fileName = GetFileName(sFileName, true);
+        InputOutputUtilities.DeleteFile(fileName);
+    }
+
+    /// <summary>
+    /// Returns null when the file does not exist. Errors raised during deserialization propagate to
+    /// the caller.
+    /// </summary>
+    public static object DeserializeXml(Type oSerializationClass, string sFileName)
+    {
+        string fileName = GetFileName(sFileName, false);
+        if (File.Exists(fileName))
+        {
+            return Serializer.DeserializeXml(oSerializationClass, fileName, false, false);
+        }
+
+        return null;
+    }
+
+    public static object DeserializeXml(Type oSerializationClass, string sFileName, string productFolder,
+        string subProductFolder)
+    {
+        string path = Path.Combine(productFolder, subProductFolder);
+        string fullPath = GetFullPath(
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), path), sFileName,
+            FileExistsAction.None);
+        if (File.Exists(fullPath))
+        {
+            return Serializer.DeserializeXml(oSerializationClass, fullPath, false, false);
+        }
+
+        return null;
+    }
+
+    public static string GetFilePath(string sFileName, string productFolder, string subProductFolder)
+    {
+        string path = Path.Combine(productFolder, subProductFolder);
+        return GetFullPath(
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), path), sFileName,
+            FileExistsAction.None);
+    }
+
+    public static string GetFullPath(string folder, string FileName, FileExistsAction fileExistsAction)
+    {
+        string text = folder + "\\" + FileName;
+        if (File.Exists(text))
+        {
+            switch (fileExistsAction)
+            {
+                case FileExistsAction.Delete:
+                    InputOutputUtilities.DeleteFile(text);
+
+                    break;
+                case FileExistsAction.DeleteOrAddIndex:
+                    try
+                    {
+                        File.Delete(text);
+                    }
+                    catch (Exception)
+                    {
+                        int num = 1;
+                        do
+                        {
+                            string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
+                                              Path.GetExtension(FileName);
+                            text = Path.Combine(folder, fileName);
+                            num++;
+                        } while (File.Exists(text));
+                    }
+
+                    break;
+                case FileExistsAction.AddIndex:
+                {
+                    int num = 1;
+                    do
+                    {
+                        string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
+                                          Path.GetExtension(FileName);
+                        text = Path.Combine(folder, fileName);
+                        num++;
+                    } while (File.Exists(text));
+
+                    break;
+                }
+            }
+        }
+
+        return text;
+    }
+
+    /// <summary>
+    /// This check ignores the session overrides and uses the resource folder names directly. When
+    /// that folder does not exist yet, it probes the roaming profile root instead.
+    /// </summary>
+    public static bool CheckWritePermissionsInApplicationDataFolder()
+    {
+        string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+
+        string path2 = Path.Combine(Resources.ApplicationData_ProductH77, Resources.ApplicationData_SubProductH77);
+
+        string text = Path.Combine(path, path2);
+
+        string path3 = text + "\\test_Permissions.txt";
+        if (Directory.Exists(text))
+        {
+            try
+            {
+                using (FileStream stream = new FileStream(path3, FileMode.Create))
+                {
+                    using TextWriter textWriter = new StreamWriter(stream);
+                    textWriter.WriteLine("some text");
+                }
+
+                File.Delete(path3);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return false;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+        else
+        {
+            path3 = path + "\\test_Permissions.txt";
+            try
+            {
+                using (FileStream stream = new FileStream(path3, FileMode.Create))
+                {
+                    using TextWriter textWriter = new StreamWriter(stream);
+                    textWriter.WriteLine("sometext");
+                }
+
+                File.Delete(path3);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return false;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        return true;
+    }
+
+    /// <summary>
+    /// A missing folder counts as writable, and true is returned without any test.
+    /// </summary>
+    public static bool CheckWritePermissionsInApplicationDataFolder(string folder)
+    {
+        string path = folder + "\\test_Permissions.txt";
+        if (Directory.Exists(folder))
+        {
+            try
+            {
+                using (FileStream stream = new FileStream(path, FileMode.Create))
+                {
+                    using TextWriter textWriter = new StreamWriter(stream);
+                    textWriter.WriteLine("some text");
+                }
+
+                File.Delete(path);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return false;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        return true;
+    }
+
+    /// <summary>
+    /// Every failure, including a malformed file, is turned into null.
+    /// </summary>
+    public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
+    {
+        try
+        {
+            string fileName = GetFileName(sFileName, false);
+            if (File.Exists(fileName))
+            {
+                return Serializer.DeserializeXml(oSerializationClass, fileName, false, false);
+            }
+
+            return null;
+        }
+        catch (Exception)
+        {
+            return null;
+        }
+    }
+
+    public static object DeserializeXmlFromPath(Type oSerializationClass, string fullPath, bool useCanDeserializeToCheck = false)
+    {
+        if (File.Exists(fullPath))
+        {
+            return Serializer.DeserializeXml(oSerializationClass, fullPath, false, useCanDeserializeToCheck);
+        }
+
+        return null;
+    }
+
+    public static string GetFilePath(string sFileName)
+    {
+        return GetFileName(sFileName, false);
+    }
+
+    /// <summary>
+    /// The destination is cleared first because File.Copy does not overwrite. All errors are
+    /// swallowed, so a failed rename leaves both files as they were, or the copy in place without
+    /// the delete.
+    /// </summary>
+    public static void RenameFile(string pathOld, string pathNew)
+    {
+        try
+        {
+            string sourceFileName = GetFileName(pathOld, false);
+            string destFileName = GetFileName(pathNew, true);
+            File.Copy(sourceFileName, destFileName);
+            File.Delete(sourceFileName);
+        }
+        catch (Exception)
+        {
+        }
+    }
+
+    public static void SerializeXmlWithPath(object oSerializationObject, string fullPath)
+    {
+        Serializer.SerializeXml(oSerializationObject, fullPath);
+    }
+
+    /// <summary>
+    /// The content is written to a temporary file, and the timestamps are stamped on it before it
+    /// is copied over the target. If any step throws, the method falls back to a plain overwrite
+    /// that does not keep the dates.
+    /// </summary>
+    public static void SerializeXmlWithPreservedDates(object oSerializationObject, string fullPath)
+    {
+        if (File.Exists(fullPath))
+        {
+            try
+            {
+                string fileTempName = FileNameUtils.GetFileTempName(fullPath);
+
+                DateTime lastWriteTime = FileInfoUtils.GetLastWriteTime(fullPath);
+                DateTime creationTime = FileInfoUtils.GetCreationTime(fullPath);
+
+                Serializer.SerializeXml(oSerializationObject, fileTempName);
+                FileInfoUtils.SetCreationTime(fileTempName, creationTime);
+                FileInfoUtils.SetLastWriteTime(fileTempName, lastWriteTime);
+                InputOutputUtilities.CopyFile(fileTempName, fullPath);
+                InputOutputUtilities.DeleteFile(fileTempName);
+            }
+            catch
+            {
+                Serializer.SerializeXml(oSerializationObject, fullPath);
+            }
+        }
+        else
+        {
+            Serializer.SerializeXml(oSerializationObject, fullPath);
+        }
+    }
+
+    public static string GetFolderPath(string productFolder, string subProductFolder)
+    {
+        string text = Path.Combine(productFolder, subProductFolder);
+        return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), text);
+    }
+
+    public static void DeleteFileByFullPath(string fullPath)
+    {
+        try
+        {
+            File.Delete(fullPath);
+        }
+        catch (Exception)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Returns an empty string when the copy fails, for example when the source file is missing.
+    /// </summary>
+    public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
+    {
+        string text = GetFileName(destinationFileName, true);
+        try
+        {
+            File.Copy(sourceFullFileName, text);
+            return text;
+        }
+        catch
+        {
+        }
+
+        return string.Empty;
+    }
+
+    /// <summary>
+    /// Every existing entry under the bare, T4B or T4R name is removed first. Because of that, the
+    /// loop below only finds a match if it was added in between, and the new path is normally added
+    /// under the T4B prefix.
+    /// </summary>
+    public static void SetLibraryPaths(UIControlledApplication application, string displayName, string libraryPath)
+    {
+        RemoveFromLibraryPath(application, displayName);
+        IDictionary<string, string> libraryPaths = application.ControlledApplication.GetLibraryPaths();
+        displayName = "T4B " + displayName;
+        foreach (KeyValuePair<string, string> item in libraryPaths)
+        {
+            if (item.Key.Equals(displayName))
+            {
+                if (!item.Value.Equals(libraryPath))
+                {
+                    // The collection is modified inside the foreach, which is safe only because
+                    // the method returns right after.
+                    libraryPaths.Remove(item);
+                    libraryPaths.Add(displayName, libraryPath);
+                    application.ControlledApplication.SetLibraryPaths(libraryPaths);
+                }
+
+                return;
+            }
+        }
+
+        libraryPaths.Add(displayName, libraryPath);
+        application.ControlledApplication.SetLibraryPaths(libraryPaths);
+    }
+
+    public static void RemoveLibraryPath(UIControlledApplication application, string displayName, string libraryPath)
+    {
+    }
+
+    /// <summary>
+    /// Checks the bare name and both prefixed forms. Settings are written back only when something
+    /// was actually removed, and errors from the host are ignored.
+    /// </summary>
+    public static void RemoveFromLibraryPath(UIControlledApplication application, string displayName)
+    {
+        try
+        {
+            IDictionary<string, string> libraryPaths = application.ControlledApplication.GetLibraryPaths();
+            string text = "T4B " + displayName;
+            bool flag = false;
+            if (libraryPaths.ContainsKey(displayName))
+            {
+                libraryPaths.Remove(displayName);
+                flag = true;
+            }
+
+            if (libraryPaths.ContainsKey(text))
+            {
+                libraryPaths.Remove(text);
+                flag = true;
+            }
+
+            text = "T4R " + displayName;
+            if (libraryPaths.ContainsKey(text))
+            {
+                libraryPaths.Remove(text);
+                flag = true;
+            }
+
+            if (flag)
+            {
+                application.ControlledApplication.SetLibraryPaths(libraryPaths);
+            }
+        }
+        catch
+        {
+        }
+    }
+}

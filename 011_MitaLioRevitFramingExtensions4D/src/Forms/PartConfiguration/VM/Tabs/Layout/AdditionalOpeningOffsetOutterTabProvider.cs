@@ -1,0 +1,26 @@
+using static MitaLio.Revit.FramingExtensions4D.Classes.Utils.FramingLocalizationUtils;
+
+namespace MitaLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+	/// <summary>
+	/// Opening offset tab for the outer side. Outer tabs use the Tab2 layout images.
+	/// </summary>
+	public class AdditionalOpeningOffsetOutterTabProvider : MouseMoveChangeImageTabBase
+	{
+		public AdditionalOpeningOffsetOutterTabProvider()
+		{
+			TAG = "AdditionalOpeningOffsetTab";
+			DisplayName = GetString("globalCaptionOuterSheating", "");
+			BaseImagePath = "pack://application:,,,/MitaLio.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+			BaseImageName = "Sheathing_LayoutTree_Tab2";
+			SetDefaultImages();
+		}
+
+		/// <summary>
+		/// Has no body. Images change only through hover or SetDefaultImages.
+		/// </summary>
+		public void RefreshTabImages(SheathingConfigurationVM settings)
+		{
+		}
+	}
+}
