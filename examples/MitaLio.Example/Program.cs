@@ -4,6 +4,10 @@ using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using MitaLio.Geometry;
+using MitaLio.Revit.FramingExtensions4D;
+using MitaLio.Revit.FramingExtensions4D.Classes.DataClasses;
+using MitaLio.Revit.FramingExtensions4D.Forms;
+using MitaLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
 using MitaLio.Revit.Extentions.Forms;
 using MitaLio.Utilities.AppDomainUtils;
 using MitaLio.Utilities.ColorUtilities;
@@ -33,3 +37,11 @@ Console.WriteLine($"Three lines, two of them equal, leave {lines.Count} distinct
 FailureMessageAccessor failure = new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB, []);
 FailureProcessingResult result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor([failure]));
 Console.WriteLine($"A failed type creation gives: {result}");
+
+GLOBAL_STATE.FRAME_HOST_TYPE = GLOBAL_STATE.FRAME_HOST_TYPES.FLOOR;
+TreeNodesInfoVM floor = new TreeNodesInfoVM(FrameHostType.FloorFrame);
+foreach (TreeNodeInfoVM node in new[] { floor.WallFraming, floor.Nogging, floor.DoorFraming })
+    Console.WriteLine($"Floor tree node: {node.DisplayName} (preview {node.PreviewResourceImage}, shown {node.IsVisible})");
+
+CncNailingTab tab = new CncNailingTab();
+Console.WriteLine($"{tab.DisplayName} tab on a floor: {tab.TabInnerImage} and {tab.TabOutterImage}");

@@ -34,6 +34,15 @@ namespace MitaLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 		{
 		}
 
+		public MouseMoveChangeImageTabBase(
+			Wpf.Extensions.EventsHandlers.WeakAction.WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,
+			Wpf.Extensions.EventsHandlers.WeakAction.WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction,
+			Wpf.Extensions.EventsHandlers.WeakAction.WeakFunc<bool> canAddTab,
+			Wpf.Extensions.EventsHandlers.WeakAction.WeakFunc<bool> canRemoveTab
+		) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+		{
+		}
+
 		/// <summary>
 		/// Shows the tab's own default pair, for example BaseImageName "CNC_Nailing_Tab1" gives
 		/// "CNC_Nailing_Tab1_2D.png" and "CNC_Nailing_Tab1_3D.png".

@@ -1,5 +1,6 @@
 using MitaLio.CommonControls.UI.TreeConfiguration.Classes;
 using MitaLio.Revit.FramingExtensions4D.Classes.Utils;
+using MitaLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using MitaLio.Wpf.Extensions.EventsHandlers.WeakAction;
 using System;
 using System.Runtime.InteropServices;

@@ -1,0 +1,24 @@
+namespace MitaLio.Revit.FramingExtensions4D.Classes.Mark
+{
+	/// <summary>
+	/// The role of a framing member.
+	/// </summary>
+	public enum StudType
+	{
+		INVALID,
+		KingStud,
+		SillStud,
+		TrimmerStud,
+		TopTrimmerStud,
+		BottomCripleStud,
+		TopCrippleStud,
+		BottomTrimmerStud,
+		HeaderStud,
+		TopSupportHeaderStud,
+		TopStud,
+		BottomStud,
+		NoggingStud,
+		VerticalStud,
+		WallEndFEnd
+	}
+}
