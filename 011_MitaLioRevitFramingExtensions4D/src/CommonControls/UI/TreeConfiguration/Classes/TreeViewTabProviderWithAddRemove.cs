@@ -11,10 +11,6 @@ namespace MitaLio.CommonControls.UI.TreeConfiguration.Classes
 	/// </summary>
 	public class TreeViewTabProviderWithAddRemove : TreeViewTabProviderBase
 	{
-		private readonly WeakAction<TreeViewTabProviderWithAddRemove> _addTabAction;
-		private readonly WeakAction<TreeViewTabProviderWithAddRemove> _removeTabAction;
-		private readonly WeakFunc<bool> _canAddTab;
-		private readonly WeakFunc<bool> _canRemoveTab;
 		private string _tabInnerImage;
 		private string _tabOutterImage;
 		private bool _tabOutterImageVisible = true;
@@ -34,12 +30,8 @@ namespace MitaLio.CommonControls.UI.TreeConfiguration.Classes
 			WeakFunc<bool> canAddTab,
 			WeakFunc<bool> canRemoveTab)
 		{
-			_addTabAction = addTabAction;
-			_removeTabAction = removeTabAction;
-			_canAddTab = canAddTab;
-			_canRemoveTab = canRemoveTab;
-			AddTabCommand = new RelayCommandWithRS(_ => Hand(_addTabAction, _canAddTab));
-			RemoveTabCommand = new RelayCommandWithRS(_ => Hand(_removeTabAction, _canRemoveTab));
+			AddTabCommand = new RelayCommandWithRS(_ => Hand(addTabAction, canAddTab));
+			RemoveTabCommand = new RelayCommandWithRS(_ => Hand(removeTabAction, canRemoveTab));
 		}
 
 		[System.Xml.Serialization.XmlIgnore]
