@@ -69,6 +69,10 @@ public class ApplicationDataTests : IDisposable
         Existing("a.xml");
         Assert.Equal(path, GetFileName("a.xml", FileExistsAction.Delete));
         Assert.False(File.Exists(path));
+
+        string folder = Path.Combine(_product, "Folder");
+        File.WriteAllText(GetFileNameInFolder("Walls\\a.xml", folder, FileExistsAction.None), "old");
+        Assert.Equal(Path.Combine(folder, "Walls", "a1.xml"), GetFileNameInFolder("Walls\\a.xml", folder, FileExistsAction.AddIndex));
     }
 
     [Fact]

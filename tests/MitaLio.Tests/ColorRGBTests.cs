@@ -19,10 +19,10 @@ public class ColorRGBTests
     }
 
     [Fact]
-    public void HueOfOneFallsBackToGreyAndAlphaIsCapped()
+    public void HueOfOneWrapsToRedAndAlphaIsCapped()
     {
-        ColorRGB grey = ColorRGB.FromHSLA(1.0, 1.0, 0.25, 2.0);
-        Assert.Equal(new byte[] { 64, 64, 64, 255 }, new[] { grey.R, grey.G, grey.B, grey.A });
+        ColorRGB red = ColorRGB.FromHSLA(1.0, 1.0, 0.25, 2.0);
+        Assert.Equal(new byte[] { 128, 0, 0, 255 }, new[] { red.R, red.G, red.B, red.A });
     }
 
     [Fact]

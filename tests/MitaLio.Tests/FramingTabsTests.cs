@@ -178,8 +178,10 @@ public class FramingTabsTests
         View view = new View(document, new ElementId(2), "Section");
         ViewConfigItem item = new ViewConfigItem();
 
-        Assert.True(item.SetViewName(view, "Plan", "", false));
+        Assert.False(item.SetViewName(view, "Plan", "", false));
         Assert.Equal("Section", view.Name);
+        Assert.Single(AssemblyErrorLoger.Entries);
+        AssemblyErrorLoger.Entries.Clear();
 
         Assert.False(item.SetViewName(view, "Plan", "", true));
         Assert.Equal("Plan1", view.Name);

@@ -47,6 +47,7 @@ public class TreeNodesInfoTests
         Assert.Equal(Tree + "FloorFrame\\ContinuousNoging.png", floor.Nogging2.ResourceImage);
         Assert.Equal("FloorOpeningFrame", floor.WallFraming.PreviewResourceImage);
         Assert.Equal("FloorNogging", floor.Nogging.PreviewResourceImage);
+        Assert.Equal("FloorWindowFraming", floor.WindowFraming.PreviewResourceImage);
         Assert.Equal("Bridging", floor.Nogging2.PreviewResourceImage);
         Assert.Equal("Bracing", floor.Brace.PreviewResourceImage);
         Assert.Equal("Ridge Stud (Floor)", floor.Ridge.DisplayName);
@@ -179,7 +180,7 @@ public class TreeNodesInfoTests
     [Theory]
     [InlineData(ConfigurationType.Wood, FrameHostType.WallFrame, "WindowFraming", StudType.KingStud, "WindowFraming_King_Studs")]
     [InlineData(ConfigurationType.Wood, FrameHostType.FloorFrame, "OpeningFraming", StudType.TopSupportHeaderStud, "FloorWindowFraming_Header")]
-    [InlineData(ConfigurationType.WoodLog, FrameHostType.WallFrame, "WindowFraming", StudType.VerticalStud, Tree + "Window_Framing.png")]
+    [InlineData(ConfigurationType.WoodLog, FrameHostType.WallFrame, "WindowFraming", StudType.VerticalStud, "WindowFraming")]
     [InlineData(ConfigurationType.Siding, FrameHostType.WallFrame, "DoorFraming", StudType.SillStud, "LogWindowFraming_Sill")]
     [InlineData(ConfigurationType.VerticalSiding, FrameHostType.WallFrame, "DoorFraming", StudType.BottomStud, "DoorFraming")]
     [InlineData(ConfigurationType.Batting, FrameHostType.WallFrame, "Bottom_Plate_Cut", StudType.BottomStud, "Horizontal NailerWallFraming_Bottom_Plate_Cut")]

@@ -289,7 +289,7 @@ public class ApplicationData
                         {
                             string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
                                               Path.GetExtension(FileName);
-                            text3 = Path.Combine(text, fileName);
+                            text3 = Path.Combine(Path.GetDirectoryName(text3), fileName);
                             num++;
                         } while (File.Exists(text3));
                     }
@@ -302,7 +302,7 @@ public class ApplicationData
                     {
                         string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
                                           Path.GetExtension(FileName);
-                        text3 = Path.Combine(text, fileName);
+                        text3 = Path.Combine(Path.GetDirectoryName(text3), fileName);
                         num++;
                     } while (File.Exists(text3));
 
@@ -395,7 +395,7 @@ public class ApplicationData
                         {
                             string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
                                               Path.GetExtension(FileName);
-                            text2 = Path.Combine(text, fileName);
+                            text2 = Path.Combine(Path.GetDirectoryName(text2), fileName);
                             num++;
                         } while (File.Exists(text2));
                     }
@@ -408,7 +408,7 @@ public class ApplicationData
                     {
                         string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
                                           Path.GetExtension(FileName);
-                        text2 = Path.Combine(text, fileName);
+                        text2 = Path.Combine(Path.GetDirectoryName(text2), fileName);
                         num++;
                     } while (File.Exists(text2));
 
@@ -522,7 +522,7 @@ public class ApplicationData
                         {
                             string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
                                               Path.GetExtension(FileName);
-                            text = Path.Combine(folder, fileName);
+                            text = Path.Combine(Path.GetDirectoryName(text), fileName);
                             num++;
                         } while (File.Exists(text));
                     }
@@ -535,7 +535,7 @@ public class ApplicationData
                     {
                         string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
                                           Path.GetExtension(FileName);
-                        text = Path.Combine(folder, fileName);
+                        text = Path.Combine(Path.GetDirectoryName(text), fileName);
                         num++;
                     } while (File.Exists(text));
 
@@ -675,7 +675,7 @@ public class ApplicationData
     }
 
     /// <summary>
-    /// The destination is cleared first because File.Copy does not overwrite. All errors are
+    /// The copy overwrites the destination, so a failed copy leaves it as it was. All errors are
     /// swallowed, so a failed rename leaves both files as they were, or the copy in place without
     /// the delete.
     /// </summary>
@@ -684,8 +684,8 @@ public class ApplicationData
         try
         {
             string sourceFileName = GetFileName(pathOld, false);
-            string destFileName = GetFileName(pathNew, true);
-            File.Copy(sourceFileName, destFileName);
+            string destFileName = GetFileName(pathNew, false);
+            File.Copy(sourceFileName, destFileName, true);
             File.Delete(sourceFileName);
         }
         catch (Exception)
@@ -753,10 +753,10 @@ public class ApplicationData
     /// </summary>
     public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
     {
-        string text = GetFileName(destinationFileName, true);
+        string text = GetFileName(destinationFileName, false);
         try
         {
-            File.Copy(sourceFullFileName, text);
+            File.Copy(sourceFullFileName, text, true);
             return text;
         }
         catch

@@ -72,11 +72,10 @@ public class ColorRGB
         {
             var m = L + L - V;
             var sv = (V - m) / V;
-            H *= 6.0;
+            H = (H - Math.Floor(H)) * 6.0;
 
             // For example, H = 0.5 scales to 3.0, which gives sextant 3 and fract 0, so the result
-            // is pure cyan at full saturation. H = 1.0 gives sextant 6, no case matches, and the
-            // colour falls back to grey at L.
+            // is pure cyan at full saturation. H = 1.0 wraps to 0 first, so it gives red again.
             var sextant = (int)H;
             var fract = H - sextant;
             var vsf = V * sv * fract;

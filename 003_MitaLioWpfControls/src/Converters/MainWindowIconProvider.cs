@@ -69,7 +69,14 @@ namespace MitaLio.Wpf.Controls.Converters
             {
 
                 var imageSource = _default;
-                imageSource = _default;
+                imageSource = parameter switch
+                {
+                    ProductBrand.ModelingAndDesign => _modelingAndDesign,
+                    ProductBrand.DraftingAndDocumentation => _draftingAndDocumentation,
+                    ProductBrand.DesignDataAndExchange => _designDataAndExchange,
+                    ProductBrand.Platforms => _platforms,
+                    _ => _default
+                };
 
                 // When the bound value is a Window, its Icon is set as a side effect as well as
                 // being returned.

@@ -9,8 +9,8 @@ namespace MitaLio.Revit.FramingExtensions4D.Classes.WorkShop
     {
         /// <summary>
         /// Returns false only when the view exists and the combined name is not blank but the final
-        /// name differs from prefix + name. A null view, a blank name or any exception returns
-        /// true.
+        /// name differs from prefix + name, also when the host refuses it. A null view or a blank
+        /// name returns true.
         /// </summary>
         public bool SetViewName(View view, string name, string viewNamePrefix = "",
             bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
@@ -55,7 +55,11 @@ namespace MitaLio.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                     else
                     {
-                        view.SetViewName(viewNamePrefix + name);
+                        try
+                        {
+                            view.SetViewName(viewNamePrefix + name);
+                        }
+                        catch { }
                     }
 
                     // Compares against the requested name, so landing on a numbered alternative is
