@@ -37,20 +37,20 @@ public class ApplicationData
 
     public static string GetApplicationDataAndToolFolder()
     {
-        string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+        string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
         // Each resource name can be overridden for the session through ConfigAppDomain, and the
         // _HACK key takes precedence over the plain sub-product key.
-        string path2 = Resources.ApplicationData_ProductH77;
-        string path3 = Resources.ApplicationData_SubProductH77;
+        string defaultProduct = Resources.ApplicationData_ProductH77;
+        string defaultSubProduct = Resources.ApplicationData_SubProductH77;
 
-        string value = ConfigAppDomain.GetValue("ApplicationData_ProductH77", path2);
-        string value2 = ConfigAppDomain.GetValue("ApplicationData_SubProductH77", path3);
-        value2 = ConfigAppDomain.GetValue("ApplicationData_SubProductH77_HACK", value2);
+        string product = ConfigAppDomain.GetValue("ApplicationData_ProductH77", defaultProduct);
+        string subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductH77", defaultSubProduct);
+        subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductH77_HACK", subProduct);
 
-        string text = Path.Combine(value, value2);
+        string toolFolder = Path.Combine(product, subProduct);
 
-        return Path.Combine(path, text);
+        return Path.Combine(appDataFolder, toolFolder);
     }
 
     public static string GetFolderInApplicationDataAndToolFolder(string folderName, bool createIfNotExist = true)
@@ -72,21 +72,19 @@ public class ApplicationData
     /// </summary>
     public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist = false)
     {
-        string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+        string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-        string path2 = Resources.ApplicationData_ProductH77;
+        string defaultProduct = Resources.ApplicationData_ProductH77;
 
-        string value = ConfigAppDomain.GetValue("ApplicationData_ProductH77", path2);
+        string product = ConfigAppDomain.GetValue("ApplicationData_ProductH77", defaultProduct);
 
-        string path3 = toolName;
+        string toolFolder = Path.Combine(product, toolName);
 
-        string text = Path.Combine(value, path3);
-
-        string text2 = Path.Combine(path, text);
+        string folder = Path.Combine(appDataFolder, toolFolder);
         if (createIfNotExist)
-            if (!InputOutputUtilities.DirectoryExists(text2))
-                InputOutputUtilities.CreateDirectory(text2);
-        return text2;
+            if (!InputOutputUtilities.DirectoryExists(folder))
+                InputOutputUtilities.CreateDirectory(folder);
+        return folder;
     }
 
     public static string GetApplicationDataAndToolFolder(string t4rName, string toolWithVersionName)
@@ -97,13 +95,13 @@ public class ApplicationData
 
     public static string GetApplicationData()
     {
-        string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+        string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-        string path2 = Resources.ApplicationData_ProductH77;
+        string defaultProduct = Resources.ApplicationData_ProductH77;
 
-        string value = ConfigAppDomain.GetValue("ApplicationData_ProductH77", path2);
+        string product = ConfigAppDomain.GetValue("ApplicationData_ProductH77", defaultProduct);
 
-        return Path.Combine(path, value);
+        return Path.Combine(appDataFolder, product);
     }
 
     public static string GetFileName(string FileName, FileExistsAction fileExistsAction)
@@ -111,98 +109,96 @@ public class ApplicationData
         // The name is cleaned before it is combined, and the cleaned name is also the base for the
         // indexed variants built below.
         FileName = StringUtils.PrepareFileName(FileName);
-        string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+        string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-        string path2 = Resources.ApplicationData_ProductH77;
-        string path3 = Resources.ApplicationData_SubProductH77;
+        string defaultProduct = Resources.ApplicationData_ProductH77;
+        string defaultSubProduct = Resources.ApplicationData_SubProductH77;
 
-        string value = ConfigAppDomain.GetValue("ApplicationData_ProductH77", path2);
-        string value2 = ConfigAppDomain.GetValue("ApplicationData_SubProductH77", path3);
+        string product = ConfigAppDomain.GetValue("ApplicationData_ProductH77", defaultProduct);
+        string subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductH77", defaultSubProduct);
         // For the CLT, OAK and DOCUMENTATION sub-products the folder comes from a separate
         // static-folder key. The _HACK key still overrides the result.
         if (ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
         {
-            value2 = ConfigAppDomain.GetValue("ApplicationData_SubProductH77StaticFolder", path3);
+            subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductH77StaticFolder", defaultSubProduct);
         }
 
-        value2 = ConfigAppDomain.GetValue("ApplicationData_SubProductH77_HACK", value2);
+        subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductH77_HACK", subProduct);
 
-        string text = Path.Combine(value, value2);
+        string relativeFolder = Path.Combine(product, subProduct);
 
-        string path4 = Path.Combine(text, FileName);
+        string relativePath = Path.Combine(relativeFolder, FileName);
 
         // FileName may contain subfolders. Splitting the combined path again puts those subfolders
         // into the directory part, so they get created too.
-        string fileName = Path.GetFileName(path4);
+        string fileName = Path.GetFileName(relativePath);
 
-        text = Path.GetDirectoryName(path4);
-        string text2 = Path.Combine(path, text);
+        relativeFolder = Path.GetDirectoryName(relativePath);
+        string folder = Path.Combine(appDataFolder, relativeFolder);
 
-        if (!Directory.Exists(text2))
+        if (!Directory.Exists(folder))
         {
             // The folder chain is created one segment at a time, starting under the roaming
             // profile folder.
-            string[] array = text.Split('\\');
-            string text3 = path;
+            string[] segments = relativeFolder.Split('\\');
+            string createdFolder = appDataFolder;
 
-            string[] array2 = array;
-
-            foreach (string text4 in array2)
+            foreach (string segment in segments)
             {
-                text3 = Path.Combine(text3, text4);
-                if (!Directory.Exists(text3))
+                createdFolder = Path.Combine(createdFolder, segment);
+                if (!Directory.Exists(createdFolder))
                 {
-                    Directory.CreateDirectory(text3);
+                    Directory.CreateDirectory(createdFolder);
                 }
             }
         }
 
-        string text5 = text2 + "\\" + fileName;
-        if (File.Exists(text5))
+        string fullPath = folder + "\\" + fileName;
+        if (File.Exists(fullPath))
         {
             switch (fileExistsAction)
             {
                 case FileExistsAction.Delete:
-                    InputOutputUtilities.DeleteFile(text5);
+                    InputOutputUtilities.DeleteFile(fullPath);
 
                     break;
                 case FileExistsAction.DeleteOrAddIndex:
                     try
                     {
-                        File.Delete(text5);
+                        File.Delete(fullPath);
                     }
                     catch (Exception)
                     {
                         // Indexed names count up from 1, so report.xml becomes report1.xml, then
                         // report2.xml, until a name is free.
-                        int num = 1;
+                        int index = 1;
                         do
                         {
-                            string fileName2 = Path.GetFileNameWithoutExtension(FileName) + num +
-                                               Path.GetExtension(FileName);
-                            text5 = Path.Combine(text2, fileName2);
-                            num++;
-                        } while (File.Exists(text5));
+                            string indexedName = Path.GetFileNameWithoutExtension(FileName) + index +
+                                                 Path.GetExtension(FileName);
+                            fullPath = Path.Combine(folder, indexedName);
+                            index++;
+                        } while (File.Exists(fullPath));
                     }
 
                     break;
                 case FileExistsAction.AddIndex:
                 {
-                    int num = 1;
+                    int index = 1;
                     do
                     {
-                        string fileName2 = Path.GetFileNameWithoutExtension(FileName) + num +
-                                           Path.GetExtension(FileName);
-                        text5 = Path.Combine(text2, fileName2);
-                        num++;
-                    } while (File.Exists(text5));
+                        string indexedName = Path.GetFileNameWithoutExtension(FileName) + index +
+                                             Path.GetExtension(FileName);
+                        fullPath = Path.Combine(folder, indexedName);
+                        index++;
+                    } while (File.Exists(fullPath));
 
                     break;
                 }
             }
         }
 
-        return text5;
+        return fullPath;
     }
 
     /// <summary>
@@ -211,114 +207,112 @@ public class ApplicationData
     /// </summary>
     public static string GetFileNameInUserLocal(string Folder, string FileName, FileExistsAction fileExistsAction)
     {
-        string path = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+        string localAppDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
 
-        string path2 = Path.Combine(path, Folder);
+        string folderPath = Path.Combine(localAppDataFolder, Folder);
 
-        if (!Directory.Exists(path2))
+        if (!Directory.Exists(folderPath))
         {
-            string[] array = Folder.Split('\\');
-            string text = path;
+            string[] segments = Folder.Split('\\');
+            string createdFolder = localAppDataFolder;
 
-            for (int i = 0; i <= array.Length - 1; i++)
+            for (int i = 0; i <= segments.Length - 1; i++)
             {
-                text = text + "\\" + array[i];
-                if (!Directory.Exists(text))
+                createdFolder = createdFolder + "\\" + segments[i];
+                if (!Directory.Exists(createdFolder))
                 {
-                    Directory.CreateDirectory(text);
+                    Directory.CreateDirectory(createdFolder);
                 }
             }
         }
 
-        string text2 = Path.Combine(path2, FileName);
-        if (File.Exists(text2))
+        string fullPath = Path.Combine(folderPath, FileName);
+        if (File.Exists(fullPath))
         {
             switch (fileExistsAction)
             {
                 case FileExistsAction.Delete:
-                    InputOutputUtilities.DeleteFile(text2);
+                    InputOutputUtilities.DeleteFile(fullPath);
 
                     break;
             }
         }
 
-        return text2;
+        return fullPath;
     }
 
     public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
     {
-        string text = Folder;
-
-        if (!Directory.Exists(text))
+        if (!Directory.Exists(Folder))
         {
             // The split uses FileName, not Folder, and the last segment is skipped because it is
             // the file itself. Subfolders named in FileName are therefore created under Folder,
             // but only when Folder itself did not exist yet.
-            string[] array = FileName.Split('\\');
-            string text2 = Folder;
-            Directory.CreateDirectory(text2);
+            string[] segments = FileName.Split('\\');
+            string createdFolder = Folder;
+            Directory.CreateDirectory(createdFolder);
 
-            for (int i = 0; i < array.Length - 1; i++)
+            for (int i = 0; i < segments.Length - 1; i++)
             {
-                text2 = text2 + "\\" + array[i];
-                if (!Directory.Exists(text2))
+                createdFolder = createdFolder + "\\" + segments[i];
+                if (!Directory.Exists(createdFolder))
                 {
-                    Directory.CreateDirectory(text2);
+                    Directory.CreateDirectory(createdFolder);
                 }
             }
         }
 
-        string text3 = text + "\\" + FileName;
-        if (File.Exists(text3))
+        string fullPath = Folder + "\\" + FileName;
+        if (File.Exists(fullPath))
         {
             switch (fileExistsAction)
             {
                 case FileExistsAction.Delete:
-                    InputOutputUtilities.DeleteFile(text3);
+                    InputOutputUtilities.DeleteFile(fullPath);
 
                     break;
                 case FileExistsAction.DeleteOrAddIndex:
                     try
                     {
-                        File.Delete(text3);
+                        File.Delete(fullPath);
                     }
                     catch (Exception)
                     {
-                        int num = 1;
+                        int index = 1;
                         do
                         {
-                            string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
-                                              Path.GetExtension(FileName);
-                            text3 = Path.Combine(Path.GetDirectoryName(text3), fileName);
-                            num++;
-                        } while (File.Exists(text3));
+                            string indexedName = Path.GetFileNameWithoutExtension(FileName) + index +
+                                                 Path.GetExtension(FileName);
+                            fullPath = Path.Combine(Path.GetDirectoryName(fullPath), indexedName);
+                            index++;
+                        } while (File.Exists(fullPath));
                     }
 
                     break;
                 case FileExistsAction.AddIndex:
                 {
-                    int num = 1;
+                    int index = 1;
                     do
                     {
-                        string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
-                                          Path.GetExtension(FileName);
-                        text3 = Path.Combine(Path.GetDirectoryName(text3), fileName);
-                        num++;
-                    } while (File.Exists(text3));
+                        string indexedName = Path.GetFileNameWithoutExtension(FileName) + index +
+                                             Path.GetExtension(FileName);
+                        fullPath = Path.Combine(Path.GetDirectoryName(fullPath), indexedName);
+                        index++;
+                    } while (File.Exists(fullPath));
 
                     break;
                 }
             }
         }
 
-        return text3;
+        return fullPath;
     }
 
     public static string GetToolNameFolderName()
     {
-        string path = Resources.ApplicationData_ProductH77;
+        string defaultProduct = Resources.ApplicationData_ProductH77;
 
-        return ConfigAppDomain.GetValue("ApplicationData_ProductH77", path);
+        return ConfigAppDomain.GetValue("ApplicationData_ProductH77", defaultProduct);
     }
 
     /// <summary>
@@ -331,15 +325,15 @@ public class ApplicationData
 
         if (!Directory.Exists(path))
         {
-            string[] array = FolderName.Split('\\');
-            string text = Folder;
+            string[] segments = FolderName.Split('\\');
+            string createdFolder = Folder;
 
-            for (int i = 0; i <= array.Length - 1; i++)
+            for (int i = 0; i <= segments.Length - 1; i++)
             {
-                text = text + "\\" + array[i];
-                if (!Directory.Exists(text))
+                createdFolder = createdFolder + "\\" + segments[i];
+                if (!Directory.Exists(createdFolder))
                 {
-                    Directory.CreateDirectory(text);
+                    Directory.CreateDirectory(createdFolder);
                 }
             }
         }
@@ -349,75 +343,75 @@ public class ApplicationData
 
     public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
     {
-        string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+        string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-        string path2 = Resources.ApplicationData_ProductH77;
+        string defaultProduct = Resources.ApplicationData_ProductH77;
 
-        string value = ConfigAppDomain.GetValue("ApplicationData_ProductH77", path2);
+        string product = ConfigAppDomain.GetValue("ApplicationData_ProductH77", defaultProduct);
 
-        string text = Path.Combine(path, value);
+        string productFolder = Path.Combine(appDataFolder, product);
 
         // The file goes straight into the product folder, with no sub-product folder.
-        string text2 = text + "\\" + FileName;
+        string fullPath = productFolder + "\\" + FileName;
 
-        if (!Directory.Exists(text))
+        if (!Directory.Exists(productFolder))
         {
-            string[] array = value.Split('\\');
-            string text3 = path;
+            string[] segments = product.Split('\\');
+            string createdFolder = appDataFolder;
 
-            for (int i = 0; i <= array.Length - 1; i++)
+            for (int i = 0; i <= segments.Length - 1; i++)
             {
-                text3 = text3 + "\\" + array[i];
-                if (!Directory.Exists(text3))
+                createdFolder = createdFolder + "\\" + segments[i];
+                if (!Directory.Exists(createdFolder))
                 {
-                    Directory.CreateDirectory(text3);
+                    Directory.CreateDirectory(createdFolder);
                 }
             }
         }
 
-        if (File.Exists(text2))
+        if (File.Exists(fullPath))
         {
             switch (fileExistsAction)
             {
                 case FileExistsAction.Delete:
-                    InputOutputUtilities.DeleteFile(text2);
+                    InputOutputUtilities.DeleteFile(fullPath);
 
                     break;
                 case FileExistsAction.DeleteOrAddIndex:
                     try
                     {
-                        File.Delete(text2);
+                        File.Delete(fullPath);
                     }
                     catch (Exception)
                     {
-                        int num = 1;
+                        int index = 1;
                         do
                         {
-                            string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
-                                              Path.GetExtension(FileName);
-                            text2 = Path.Combine(Path.GetDirectoryName(text2), fileName);
-                            num++;
-                        } while (File.Exists(text2));
+                            string indexedName = Path.GetFileNameWithoutExtension(FileName) + index +
+                                                 Path.GetExtension(FileName);
+                            fullPath = Path.Combine(Path.GetDirectoryName(fullPath), indexedName);
+                            index++;
+                        } while (File.Exists(fullPath));
                     }
 
                     break;
                 case FileExistsAction.AddIndex:
                 {
-                    int num = 1;
+                    int index = 1;
                     do
                     {
-                        string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
-                                          Path.GetExtension(FileName);
-                        text2 = Path.Combine(Path.GetDirectoryName(text2), fileName);
-                        num++;
-                    } while (File.Exists(text2));
+                        string indexedName = Path.GetFileNameWithoutExtension(FileName) + index +
+                                             Path.GetExtension(FileName);
+                        fullPath = Path.Combine(Path.GetDirectoryName(fullPath), indexedName);
+                        index++;
+                    } while (File.Exists(fullPath));
 
                     break;
                 }
             }
         }
 
-        return text2;
+        return fullPath;
     }
 
     public static void SerializeXml(object oSerializationObject, string sFileName)
@@ -434,24 +428,24 @@ public class ApplicationData
     public static void SerializeXml(object oSerializationObject, string sFileName, string productFolder,
         string subProductFolder)
     {
-        string path = Path.Combine(productFolder, subProductFolder);
-        string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-        string path2 = Path.Combine(folderPath, path);
-        if (!Directory.Exists(path2))
+        string relativeFolder = Path.Combine(productFolder, subProductFolder);
+        string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+        string folder = Path.Combine(appDataFolder, relativeFolder);
+        if (!Directory.Exists(folder))
         {
-            string[] array = path.Split('\\');
-            string text = folderPath;
-            for (int i = 0; i <= array.Length - 1; i++)
+            string[] segments = relativeFolder.Split('\\');
+            string createdFolder = appDataFolder;
+            for (int i = 0; i <= segments.Length - 1; i++)
             {
-                text = text + "\\" + array[i];
-                if (!Directory.Exists(text))
+                createdFolder = createdFolder + "\\" + segments[i];
+                if (!Directory.Exists(createdFolder))
                 {
-                    Directory.CreateDirectory(text);
+                    Directory.CreateDirectory(createdFolder);
                 }
             }
         }
 
-        string fullPath = GetFullPath(path2, sFileName, FileExistsAction.Delete);
+        string fullPath = GetFullPath(folder, sFileName, FileExistsAction.Delete);
         Serializer.SerializeXml(oSerializationObject, fullPath);
     }
 
@@ -479,9 +473,9 @@ public class ApplicationData
     public static object DeserializeXml(Type oSerializationClass, string sFileName, string productFolder,
         string subProductFolder)
     {
-        string path = Path.Combine(productFolder, subProductFolder);
+        string relativeFolder = Path.Combine(productFolder, subProductFolder);
         string fullPath = GetFullPath(
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), path), sFileName,
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), relativeFolder), sFileName,
             FileExistsAction.None);
         if (File.Exists(fullPath))
         {
@@ -493,58 +487,58 @@ public class ApplicationData
 
     public static string GetFilePath(string sFileName, string productFolder, string subProductFolder)
     {
-        string path = Path.Combine(productFolder, subProductFolder);
+        string relativeFolder = Path.Combine(productFolder, subProductFolder);
         return GetFullPath(
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), path), sFileName,
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), relativeFolder), sFileName,
             FileExistsAction.None);
     }
 
     public static string GetFullPath(string folder, string FileName, FileExistsAction fileExistsAction)
     {
-        string text = folder + "\\" + FileName;
-        if (File.Exists(text))
+        string fullPath = folder + "\\" + FileName;
+        if (File.Exists(fullPath))
         {
             switch (fileExistsAction)
             {
                 case FileExistsAction.Delete:
-                    InputOutputUtilities.DeleteFile(text);
+                    InputOutputUtilities.DeleteFile(fullPath);
 
                     break;
                 case FileExistsAction.DeleteOrAddIndex:
                     try
                     {
-                        File.Delete(text);
+                        File.Delete(fullPath);
                     }
                     catch (Exception)
                     {
-                        int num = 1;
+                        int index = 1;
                         do
                         {
-                            string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
-                                              Path.GetExtension(FileName);
-                            text = Path.Combine(Path.GetDirectoryName(text), fileName);
-                            num++;
-                        } while (File.Exists(text));
+                            string indexedName = Path.GetFileNameWithoutExtension(FileName) + index +
+                                                 Path.GetExtension(FileName);
+                            fullPath = Path.Combine(Path.GetDirectoryName(fullPath), indexedName);
+                            index++;
+                        } while (File.Exists(fullPath));
                     }
 
                     break;
                 case FileExistsAction.AddIndex:
                 {
-                    int num = 1;
+                    int index = 1;
                     do
                     {
-                        string fileName = Path.GetFileNameWithoutExtension(FileName) + num +
-                                          Path.GetExtension(FileName);
-                        text = Path.Combine(Path.GetDirectoryName(text), fileName);
-                        num++;
-                    } while (File.Exists(text));
+                        string indexedName = Path.GetFileNameWithoutExtension(FileName) + index +
+                                             Path.GetExtension(FileName);
+                        fullPath = Path.Combine(Path.GetDirectoryName(fullPath), indexedName);
+                        index++;
+                    } while (File.Exists(fullPath));
 
                     break;
                 }
             }
         }
 
-        return text;
+        return fullPath;
     }
 
     /// <summary>
@@ -553,24 +547,24 @@ public class ApplicationData
     /// </summary>
     public static bool CheckWritePermissionsInApplicationDataFolder()
     {
-        string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+        string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-        string path2 = Path.Combine(Resources.ApplicationData_ProductH77, Resources.ApplicationData_SubProductH77);
+        string relativeFolder = Path.Combine(Resources.ApplicationData_ProductH77, Resources.ApplicationData_SubProductH77);
 
-        string text = Path.Combine(path, path2);
+        string folder = Path.Combine(appDataFolder, relativeFolder);
 
-        string path3 = text + "\\test_Permissions.txt";
-        if (Directory.Exists(text))
+        string testFile = folder + "\\test_Permissions.txt";
+        if (Directory.Exists(folder))
         {
             try
             {
-                using (FileStream stream = new FileStream(path3, FileMode.Create))
+                using (FileStream stream = new FileStream(testFile, FileMode.Create))
                 {
                     using TextWriter textWriter = new StreamWriter(stream);
                     textWriter.WriteLine("some text");
                 }
 
-                File.Delete(path3);
+                File.Delete(testFile);
             }
             catch (UnauthorizedAccessException)
             {
@@ -583,16 +577,16 @@ public class ApplicationData
         }
         else
         {
-            path3 = path + "\\test_Permissions.txt";
+            testFile = appDataFolder + "\\test_Permissions.txt";
             try
             {
-                using (FileStream stream = new FileStream(path3, FileMode.Create))
+                using (FileStream stream = new FileStream(testFile, FileMode.Create))
                 {
                     using TextWriter textWriter = new StreamWriter(stream);
                     textWriter.WriteLine("sometext");
                 }
 
-                File.Delete(path3);
+                File.Delete(testFile);
             }
             catch (UnauthorizedAccessException)
             {
@@ -612,18 +606,18 @@ public class ApplicationData
     /// </summary>
     public static bool CheckWritePermissionsInApplicationDataFolder(string folder)
     {
-        string path = folder + "\\test_Permissions.txt";
+        string testFile = folder + "\\test_Permissions.txt";
         if (Directory.Exists(folder))
         {
             try
             {
-                using (FileStream stream = new FileStream(path, FileMode.Create))
+                using (FileStream stream = new FileStream(testFile, FileMode.Create))
                 {
                     using TextWriter textWriter = new StreamWriter(stream);
                     textWriter.WriteLine("some text");
                 }
 
-                File.Delete(path);
+                File.Delete(testFile);
             }
             catch (UnauthorizedAccessException)
             {
@@ -733,8 +727,8 @@ public class ApplicationData
 
     public static string GetFolderPath(string productFolder, string subProductFolder)
     {
-        string text = Path.Combine(productFolder, subProductFolder);
-        return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), text);
+        string relativeFolder = Path.Combine(productFolder, subProductFolder);
+        return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), relativeFolder);
     }
 
     public static void DeleteFileByFullPath(string fullPath)
@@ -753,11 +747,11 @@ public class ApplicationData
     /// </summary>
     public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
     {
-        string text = GetFileName(destinationFileName, false);
+        string destinationPath = GetFileName(destinationFileName, false);
         try
         {
-            File.Copy(sourceFullFileName, text, true);
-            return text;
+            File.Copy(sourceFullFileName, destinationPath, true);
+            return destinationPath;
         }
         catch
         {
@@ -810,28 +804,28 @@ public class ApplicationData
         try
         {
             IDictionary<string, string> libraryPaths = application.ControlledApplication.GetLibraryPaths();
-            string text = "T4B " + displayName;
-            bool flag = false;
+            string prefixedName = "T4B " + displayName;
+            bool removed = false;
             if (libraryPaths.ContainsKey(displayName))
             {
                 libraryPaths.Remove(displayName);
-                flag = true;
+                removed = true;
             }
 
-            if (libraryPaths.ContainsKey(text))
+            if (libraryPaths.ContainsKey(prefixedName))
             {
-                libraryPaths.Remove(text);
-                flag = true;
+                libraryPaths.Remove(prefixedName);
+                removed = true;
             }
 
-            text = "T4R " + displayName;
-            if (libraryPaths.ContainsKey(text))
+            prefixedName = "T4R " + displayName;
+            if (libraryPaths.ContainsKey(prefixedName))
             {
-                libraryPaths.Remove(text);
-                flag = true;
+                libraryPaths.Remove(prefixedName);
+                removed = true;
             }
 
-            if (flag)
+            if (removed)
             {
                 application.ControlledApplication.SetLibraryPaths(libraryPaths);
             }
