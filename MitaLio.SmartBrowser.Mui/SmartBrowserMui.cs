@@ -14,9 +14,7 @@ public static class SmartBrowserMui
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetString(string mlCode, string defaultValue = "")
     {
-        Assembly Executing = Assembly.GetExecutingAssembly();
-
-        return Localization.GetString(Executing, mlCode, defaultValue);
+        return Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue);
     }
 
     /// <summary>
@@ -26,9 +24,7 @@ public static class SmartBrowserMui
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetString(string name, object[] arguments)
     {
-        Assembly Calling = Assembly.GetCallingAssembly();
-
-        return Localization.GetString(Calling, name, arguments);
+        return Localization.GetString(Assembly.GetCallingAssembly(), name, arguments);
     }
 
     public static void SetControlsText(Control container)

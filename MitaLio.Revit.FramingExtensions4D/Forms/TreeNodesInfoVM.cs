@@ -234,9 +234,9 @@ namespace MitaLio.Revit.FramingExtensions4D.Forms
 			// ...\Tree\FloorFrame\ContinuousNoging.png.
 			if (ft != FrameHostType.WallFrame)
 			{
-				string str = ft.ToString();
-				_nogging.ResourceImage = "pack://application:,,,/MitaLio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "\\Noging.png";
-				_nogging2.ResourceImage = "pack://application:,,,/MitaLio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "\\ContinuousNoging.png";
+				string hostFolder = ft.ToString();
+				_nogging.ResourceImage = "pack://application:,,,/MitaLio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostFolder + "\\Noging.png";
+				_nogging2.ResourceImage = "pack://application:,,,/MitaLio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostFolder + "\\ContinuousNoging.png";
 			}
 		}
 		#endregion
@@ -1128,11 +1128,11 @@ namespace MitaLio.Revit.FramingExtensions4D.Forms
 											// ObservableCollectionEx of
 											// IRuleParameterExtendedProvider are visited, and null
 											// entries are skipped.
-											if (prov as Classes.DataClasses.DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase != null)
+											if (prov is Classes.DataClasses.DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase doubleTabProvider)
 											{
 												try
 												{
-													foreach (var param in ((prov as Classes.DataClasses.DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase).RuleParameters))
+													foreach (var param in doubleTabProvider.RuleParameters)
 													{
 														if (param.ValueObject is ObservableCollectionEx<Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider> rpe)
 														{

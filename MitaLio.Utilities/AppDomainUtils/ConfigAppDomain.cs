@@ -18,7 +18,7 @@ public class ConfigAppDomain
     /// </summary>
     public static string GetComponentLibaryPathToMetricOrImperial()
     {
-        return GetValue("PelreLiaRevitBidExtentionsH77.LibraryPathFull", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsH77.LibraryPathFull", "");
     }
 
     public static void SetComponentLibaryPath(string path)
@@ -34,7 +34,7 @@ public class ConfigAppDomain
 
     public static string GetComponentLibaryPath()
     {
-        return GetValue("PelreLiaRevitBidExtentionsH77.LibraryPath", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsH77.LibraryPath", "");
     }
 
     public static void SetComponentLibaryPathDomain(string path)
@@ -52,7 +52,7 @@ public class ConfigAppDomain
     {
         try
         {
-            return GetValue("MitaLio.Domain.LibraryPath", "").ToString();
+            return GetValue("MitaLio.Domain.LibraryPath", "");
         }
         catch
         {
@@ -65,7 +65,7 @@ public class ConfigAppDomain
     {
         try
         {
-            return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+            return GetValue("Ac.Domain.DataFolderPath", "");
         }
         catch
         {
@@ -93,7 +93,7 @@ public class ConfigAppDomain
     {
         try
         {
-            Object obj = (AppDomain.CurrentDomain.GetData(code));
+            object obj = AppDomain.CurrentDomain.GetData(code);
             if (obj != null)
                 return obj.ToString();
             else
@@ -172,7 +172,7 @@ public class ConfigAppDomain
 
     public static string GetComponentDisplayName()
     {
-        return GetValue("PelreLiaRevitBidExtentionsH77.ComponentDisplayName", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsH77.ComponentDisplayName", "");
     }
 
     public static void SetActiveFunction(string value)
@@ -182,12 +182,12 @@ public class ConfigAppDomain
 
     public static string GetActiveFunction()
     {
-        return GetValue("PelreLiaRevitBidExtentionsH77.ActiveFunction", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsH77.ActiveFunction", "");
     }
 
     public static string GetComponentName()
     {
-        return GetValue("PelreLiaRevitBidExtentionsH77.ComponentName", "tools4revit").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsH77.ComponentName", "tools4revit");
     }
 
     public static void SetDisplayVersion(string displayVersion)
@@ -197,7 +197,7 @@ public class ConfigAppDomain
 
     public static string GetDisplayVersion()
     {
-        return GetValue("PelreLiaRevitBidExtentionsH77.DisplayVersion", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsH77.DisplayVersion", "");
     }
 
     public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -207,7 +207,7 @@ public class ConfigAppDomain
 
     public static string GetComponentProgramDataForlder()
     {
-        return GetValue("PelreLiaRevitBidExtentionsH77.ProgramDataForlder", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsH77.ProgramDataForlder", "");
     }
 
     public static void ShowHelp()

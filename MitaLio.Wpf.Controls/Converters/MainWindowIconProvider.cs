@@ -68,8 +68,7 @@ namespace MitaLio.Wpf.Controls.Converters
             try
             {
 
-                var imageSource = _default;
-                imageSource = parameter switch
+                var imageSource = parameter switch
                 {
                     ProductBrand.ModelingAndDesign => _modelingAndDesign,
                     ProductBrand.DraftingAndDocumentation => _draftingAndDocumentation,
@@ -105,8 +104,7 @@ namespace MitaLio.Wpf.Controls.Converters
         /// </summary>
         public static Icon GetIcon()
         {
-            BitmapImage imageSource;
-            imageSource = new(new Uri("pack://application:,,,/MitaLio.Wpf.Controls;component/Resources/default_icon16.ico", UriKind.RelativeOrAbsolute));
+            BitmapImage imageSource = new(new Uri("pack://application:,,,/MitaLio.Wpf.Controls;component/Resources/default_icon16.ico", UriKind.RelativeOrAbsolute));
   
 
             return imageSource.ToIcon16();

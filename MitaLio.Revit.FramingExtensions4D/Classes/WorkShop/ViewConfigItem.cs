@@ -23,7 +23,7 @@ namespace MitaLio.Revit.FramingExtensions4D.Classes.WorkShop
                     {
                         string newViewName = name;
 
-                        //Убираем в конце имени имеющиеся цифры, если они есть.
+                        // Strips the digits at the end of the name, if there are any.
                         string nameTemp = newViewName;
                         // Stops at one character, so an all-digit name keeps its first digit and
                         // nameTemp is never empty.

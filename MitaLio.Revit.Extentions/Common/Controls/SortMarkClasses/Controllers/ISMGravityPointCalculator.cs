@@ -10,6 +10,6 @@ namespace MitaLio.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers
         /// <summary>
         /// Returns a text value for the given Revit element.
         /// </summary>
-        string Compute(global::Autodesk.Revit.DB.Element e);
+        string Compute(Element e);
     }
 }

@@ -192,9 +192,8 @@ namespace MitaLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 			{
 				if(param != null)
 				{
-					if(param is View.UiGroupCaption)
+					if(param is View.UiGroupCaption groupBox)
 					{
-						View.UiGroupCaption groupBox = param as View.UiGroupCaption;
 						// A group without its own image resets to the tab default instead of
 						// keeping the image from the previously hovered group.
 						if(!string.IsNullOrWhiteSpace(groupBox.DisplayImage))

@@ -29,8 +29,7 @@ namespace MitaLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 
 		public static AddRemoveConfigurationTabBuilder InitNew()
 		{
-			AddRemoveConfigurationTabBuilder instance = new AddRemoveConfigurationTabBuilder();
-			return instance;
+			return new AddRemoveConfigurationTabBuilder();
 		}
 
 		public AddRemoveConfigurationTabBuilder SetTagName(string tagName)
@@ -77,8 +76,7 @@ namespace MitaLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 		/// </summary>
 		public TreeViewTabProviderWithAddRemove Build()
 		{
-			TreeViewTabProviderWithAddRemove addRemoveConfigTab = 
-				new TreeViewTabProviderWithAddRemove(_addTabAction, _removeTabAction)
+			return new TreeViewTabProviderWithAddRemove(_addTabAction, _removeTabAction)
 				{
 					TAG = this._tagName,
 					DisplayName = this._displayName,
@@ -86,8 +84,7 @@ namespace MitaLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 					TabOutterImageVisible = this._tabOutterImageVisible,
 					GroupBoxDisplayName = this._groupBoxDisplayName,
 					Data = this._dataContext
-                };
-            return addRemoveConfigTab;
+				};
 		}
 	}
 }
